@@ -70,12 +70,11 @@ namespace Melreza.WebStore.StarterSite.Web
                 new { controller = "Catalog", action = "Category", page = 1 }
             );
 
-            // The bare category URL supplies page 0, unlike the paged route whose default page is
-            // 1; the controller receives whichever value the matched route gives.
+            // The bare category URL supplies the first page, as the paged route does by default.
             routes.MapRoute(
                 "CategoryFirstPage", // Route name
                 "Catalog/Category/{categoryId}", // URL with parameters
-                new { controller = "Catalog", action = "Category", page = 0 }
+                new { controller = "Catalog", action = "Category", page = 1 }
             );
 
             routes.MapRoute(

@@ -122,7 +122,8 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 													&&
 													!cc.CategoryId.Equals(category.CategoryId)
 										)
-										.Select(c => new CategoryViewModel.Category { CategoryId = c.CategoryId, Name = c.Name }),
+										.Select(c => new CategoryViewModel.Category { CategoryId = c.CategoryId, Name = c.Name })
+										.ToList(),
 				Products			= availableProductsWithPrice
 										.Select
 										(
@@ -295,9 +296,9 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 																	return null;
 																}
 																
-																// For related products and variants, the highest
+																// For related products and variants, the lowest
 																// sale price is taken.
-																relatedCheapestPrice	= prices.Where(p => p.ProductId == relatedReferenceProduct.ProductId).OrderByDescending(p => p.SalePriceIncludingDiscountAndTaxes).FirstOrDefault();
+																relatedCheapestPrice	= prices.Where(p => p.ProductId == relatedReferenceProduct.ProductId).OrderBy(p => p.SalePriceIncludingDiscountAndTaxes).FirstOrDefault();
 																relatedProductImage		= relatedReferenceProduct.Properties.Where(p => p.Code.Equals("MainImage", StringComparison.InvariantCultureIgnoreCase)).SelectMany(p => p.Medias).FirstOrDefault();
 																if(relatedProductImage != null)
 																{
@@ -349,7 +350,7 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 																ProductId	= v.ProductId,
 																Name		= product.Name
 															};
-															variantFirstPrice					= prices.Where(p => p.ProductId == v.ProductId).OrderByDescending(p => p.SalePriceIncludingDiscountAndTaxes).FirstOrDefault();
+															variantFirstPrice					= prices.Where(p => p.ProductId == v.ProductId).OrderBy(p => p.SalePriceIncludingDiscountAndTaxes).FirstOrDefault();
 															variantImage						= ((ReferenceProduct)v).Properties.Where(p => p.Code.Equals("MainImage", StringComparison.InvariantCultureIgnoreCase)).SelectMany(p => p.Medias).FirstOrDefault();
 															if(variantImage != null)
 															{
@@ -389,7 +390,7 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 			}
 			parentCategories.Reverse();
 			viewModel.ParentCategories = parentCategories;
-			variantOrReferenceProductFirstPrice	= prices.Where(p => p.ProductId == referenceProduct.ProductId).OrderByDescending(p => p.SalePriceIncludingDiscountAndTaxes).FirstOrDefault();
+			variantOrReferenceProductFirstPrice	= prices.Where(p => p.ProductId == referenceProduct.ProductId).OrderBy(p => p.SalePriceIncludingDiscountAndTaxes).FirstOrDefault();
 			if(variantOrReferenceProductFirstPrice != null)
 			{
 				viewModel.SalePrice				= variantOrReferenceProductFirstPrice.SalePriceIncludingDiscountAndTaxes;
@@ -473,22 +474,23 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 					Stock						stock;
 
 					// A variable product is judged by the first variant with a stock quantity
-					// above zero. Every price passed in is used for it, not only that variant's
-					// prices.
+					// above zero, and by that variant's prices.
 					firstVariant		= (product as VariableProduct).Variants.Where(v => stocks.Where(s => s.ProductId == v.ProductId && s.Quantity.GetValueOrDefault() > 0).Count() > 0).FirstOrDefault();
 					if(firstVariant != null)
 					{
+						IEnumerable<Price>	variantPrices	= prices.Where(p => p.ProductId == firstVariant.ProductId);
+
 						stock			= stocks.Where(s => s.ProductId == firstVariant.ProductId).FirstOrDefault();
-						if(stock != null)
+						if(stock != null && variantPrices.Any())
 						{
 							IEnumerable<int>	potentialQuantities;
 
 							// Candidates run from 1 to the larger of 50 and the biggest price
 							// tier. A tier of 80 gives 1..80, and smaller tiers give 1..50.
-							potentialQuantities	= Enumerable.Range(1, Math.Max(50, prices.Max(p => p.Quantity)));
+							potentialQuantities	= Enumerable.Range(1, Math.Max(50, variantPrices.Max(p => p.Quantity)));
 							// An unmanaged product needs only the Available flag. A managed one
 							// needs unlimited stock or at least q units.
-							availableQuantities	= potentialQuantities.Where(q => IsComposable(q, prices)).Where(q => !product.IsManaged && stock.Available || product.IsManaged && (stock.Unlimited || stock.Quantity >= q));
+							availableQuantities	= potentialQuantities.Where(q => IsComposable(q, variantPrices)).Where(q => !product.IsManaged && stock.Available || product.IsManaged && (stock.Unlimited || stock.Quantity >= q));
 						}
 					}
 				}

@@ -257,9 +257,9 @@ namespace Melreza.WebStore.StarterSite.Web.Resources.Models.Account {
         /// <summary>
         ///   Recherche la chaîne localisée semblable à Question must not exceed 256 characters..
         /// </summary>
-        public static string QuestLengthErrorMessage {
+        public static string QuestionLengthErrorMessage {
             get {
-                return ResourceManager.GetString("QuestLengthErrorMessage", resourceCulture);
+                return ResourceManager.GetString("QuestionLengthErrorMessage", resourceCulture);
             }
         }
         

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="Melreza.WebStore.StarterSite.Web.MvcApplication" Language="C#" %>

@@ -1,0 +1,22 @@
+using System.ComponentModel.DataAnnotations;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Web.Security;
+
+namespace Melreza.WebStore.StarterSite.Runtime.Web.MVC.Validation
+{
+    /// <summary>
+    /// A password with the non-alphanumeric characters and the pattern that the membership
+    /// provider requires.
+    /// </summary>
+    public class PasswordStrengthAttribute : ValidationAttribute
+    {
+        public override bool IsValid(object value)
+        {
+            string password = value as string;
+            return password == null
+                || (password.Count(c => !char.IsLetterOrDigit(c)) >= Membership.MinRequiredNonAlphanumericCharacters
+                    && Regex.IsMatch(password, Membership.PasswordStrengthRegularExpression));
+        }
+    }
+}
