@@ -639,6 +639,7 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 				PhoneNumber = address.PhoneNumber,
 				MobileNumber = address.MobileNumber,
 				FaxNumber = address.FaxNumber,
+				Email = address.Email,
 				Comment = address.Comments.Select( c => c.Content ).FirstOrDefault()
 			};
 		}

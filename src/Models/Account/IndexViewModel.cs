@@ -129,9 +129,8 @@ namespace Melreza.WebStore.StarterSite.Web.Models.Account
                     if (!user.ProviderUserKey.Equals(existingUser.ProviderUserKey))
                     {
                         // One result is yielded per other account found, so two foreign owners
-                        // give the same message twice. The member name passed is the e-mail value
-                        // itself, not "Email".
-                        yield return new ValidationResult(IndexViewModelResources.EmailAleardyUsedErrorMessage, new string[] { Email });
+                        // give the same message twice, beside the e-mail field.
+                        yield return new ValidationResult(IndexViewModelResources.EmailAleardyUsedErrorMessage, new string[] { "Email" });
                     }
                 }
             }
