@@ -96,7 +96,7 @@ namespace Melreza.WebStore.Client
         public void SendMail(MailAddress address, CultureInfo culture, string templateCode, MailFormat format, object values)
         {
             XElement template = Data.Templates.First(t => (string)t.Attribute("code") == templateCode);
-            Func<string, string> fill = text => values.GetType().GetProperties().Aggregate(text, (t, p) => t.Replace("{" + p.Name + "}", Convert.ToString(p.GetValue(values, null), culture)));
+            Func<string, string> fill = text => values.GetType().GetProperties().Aggregate(text, (t, p) => t.Replace("{" + p.Name + "}", Encode(format, Convert.ToString(p.GetValue(values, null), culture))));
             string recipient = (string)template.Attribute("to");
             string pickupDirectory = HostingEnvironment.MapPath(ConfigurationManager.AppSettings["MailPickupDirectory"]);
             System.IO.Directory.CreateDirectory(pickupDirectory);
@@ -108,6 +108,11 @@ namespace Melreza.WebStore.Client
                 message.IsBodyHtml = format == MailFormat.Html;
                 new SmtpClient { DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory, PickupDirectoryLocation = pickupDirectory }.Send(message);
             }
+        }
+
+        private static string Encode(MailFormat format, string value)
+        {
+            return format == MailFormat.Html ? HttpUtility.HtmlEncode(value) : value;
         }
 
         #region Baskets
