@@ -57,6 +57,8 @@ namespace Melreza.WebStore.StarterSite.Tests
             Assert.Contains(">Cookware</a>", first);
             Assert.Contains(">Garden</a>", first);
             Assert.Single(Regex.Matches(first, ">Kitchen</a>"));
+            Assert.Contains("All products >", first);
+            Assert.DoesNotContain("/Catalog/Category/c0000000-0000-0000-0000-000000000000", first);
         }
 
         [Fact]
