@@ -158,8 +158,7 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 			if (ModelState.IsValid)
 			{
 				CustomerUser user = Membership.GetCustomer();
-				user.ChangePassword(viewModel.OldPassword, viewModel.Password);
-				viewModel.PasswordChanged = true;
+				viewModel.PasswordChanged = user.ChangePassword(viewModel.OldPassword, viewModel.Password);
 			}
 			else
 				viewModel.PasswordChanged = false;
@@ -222,7 +221,10 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 		public ActionResult EditAddress(Guid addressId, String returnUrl)
 		{
 			CustomerUser user = Membership.GetCustomer();
-			AddressViewModel viewModel = GetCustomerAddress( user.Address.Where( a => a.AddressId == addressId ).First() );
+			CustomerUser.CustomerAddress address = user.Address.Where( a => a.AddressId == addressId ).FirstOrDefault();
+			if (address == null)
+				return RedirectToAction( "Index" );
+			AddressViewModel viewModel = GetCustomerAddress( address );
 			viewModel.ReturnUrl = returnUrl;
 			SetAddressParameters( viewModel );
 			return View( viewModel );
@@ -242,9 +244,11 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 				CustomerUser user = Membership.GetCustomer();
 
 				CustomerUser.CustomerAddress address = user.Address.Where( a => a.AddressId == viewModel.AddressId ).FirstOrDefault();
-				UpdateCustomerAddress( address, viewModel, false );
-
-				Membership.UpdateCustomer( user );
+				if (address != null)
+				{
+					UpdateCustomerAddress( address, viewModel, false );
+					Membership.UpdateCustomer( user );
+				}
 				if (!IsLocalUrl( viewModel.ReturnUrl ))
 					return RedirectToAction( "Index" );
 				return Redirect(viewModel.ReturnUrl);
@@ -254,13 +258,14 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 		}
 
 		/// <summary>
-		/// Handles a GET to remove an address.
+		/// Handles a POST to remove an address.
 		/// </summary>
 		/// <param name="addressId">ID of the address to remove.</param>
 		/// <param name="returnUrl">URL to return on success.</param>
 		/// <returns>A redirection towards user console home.</returns>
 		[Authorize]
-		[HttpGet]
+		[HttpPost]
+		[ValidateAntiForgeryToken]
 		public ActionResult DeleteAddress(Guid addressId, String returnUrl)
 		{
 			CustomerUser user = Membership.GetCustomer();
@@ -352,7 +357,6 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 		/// <param name="returnUrl">URL to return to.</param>
 		/// <returns>View containing the new password form.</returns>
 		[HttpGet]
-		[Authorize]
 		public ActionResult ResetPassword(String returnUrl)
 		{
 			return View( new ResetPasswordViewModel { ReturnUrl = returnUrl } );
@@ -363,7 +367,6 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 		/// </summary>
 		/// <param name="viewModel">The new password form.</param>
 		/// <returns>View containing the result of password renewal.</returns>
-		[Authorize]
 		[HttpPost]
 		public ActionResult ResetPassword(ResetPasswordViewModel viewModel)
 		{

@@ -24,6 +24,10 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 			BrandViewModel	viewModel;
 
 			brand		= StarterSiteContext.WebStoreClient.CatalogClient.Brands.Where(b => b.BrandId.Equals(id)).FirstOrDefault();
+			if(brand == null)
+			{
+				return RedirectToAction("Index", "Home");
+			}
 			viewModel	= new BrandViewModel
 			{
 				BrandId	= brand.BrandId,
@@ -79,6 +83,10 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 							)
 							.Where(c => c.CategoryId == categoryId)
 							.FirstOrDefault();
+			if(category == null)
+			{
+				return RedirectToAction("Index", "Home");
+			}
 			location			= new Location { CountryId = StarterSiteContext.CountryId };
 			parentCategories	= new List<CategoryViewModel.Category>();
 			stocks				= StarterSiteContext.WebStoreClient.StoreClient.GetInventory(category.Products, location);
@@ -112,8 +120,8 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 				ChildCategories		= category.ChildCategories.Select(c => new CategoryViewModel.Category { CategoryId = c.CategoryId, Name = c.Name }),
 				AdjacentCategories	= category
 										.ParentCategories
-										.First()
-										.ChildCategories
+										.Take(1)
+										.SelectMany(p => p.ChildCategories)
 										.Where
 										(
 											cc =>	!cc.Code.Equals(StarterSiteContext.Configuration.HomeCategoryCode, StringComparison.InvariantCultureIgnoreCase)

@@ -44,10 +44,9 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
                                                     from child in (cp is VariableProduct) ? (cp as VariableProduct).Variants.Select(v => v.ProductId) : new[] { cp.ProductId }
                                                     select child;
 
-                // Variable products are expanded to their variant ids, and only the first 10 ids
-                // are kept; with a product of 12 variants first, later home products get no stock
-                // or price and are hidden.
-                var productIds = sections.SelectMany(hp => (hp is VariableProduct) ? (hp as VariableProduct).Variants.Select(v => v.ProductId) : new[] { hp.ProductId }).Take(10);
+                // Only the first 10 home products are kept, each variable product expanded to its
+                // variant ids; later home products get no stock or price and are hidden.
+                var productIds = sections.Take(10).SelectMany(hp => (hp is VariableProduct) ? (hp as VariableProduct).Variants.Select(v => v.ProductId) : new[] { hp.ProductId });
                 // Stock is asked once for the home products and the carousel variants together;
                 // Distinct drops ids present in both lists. Only products reported as available
                 // are kept, so anything the inventory call omits counts as out of stock.

@@ -127,6 +127,8 @@ namespace Melreza.WebStore.StarterSite.Tests
             Assert.Equal("office@shop.test", shopper.Values("id=\"Email\"").Single());
 
             await shopper.Get("/Account/DeleteAddress?addressId=" + addressId);
+            Assert.Contains("<td>Office</td>", await shopper.Get("/Account"));
+            await shopper.Post(Regex.Match(shopper.Page, "/Account/DeleteAddress[^\"]*").Value, "__RequestVerificationToken", shopper.Values("__RequestVerificationToken").Single());
             Assert.DoesNotContain("<td>Office</td>", shopper.Page);
         }
 
@@ -149,13 +151,13 @@ namespace Melreza.WebStore.StarterSite.Tests
             Shopper shopper = new Shopper(site);
             string userName = await shopper.NewAccount();
             DateTime since = DateTime.UtcNow.AddSeconds(-1);
+            await shopper.Get("/Account/LogOff");
 
             await shopper.Post("/Account/ResetPassword", "Email", "nobody" + userName + "@shop.test");
             Assert.Contains("No account uses this e-mail.", shopper.Page);
             await shopper.Post("/Account/ResetPassword", "Email", userName + "@shop.test");
             string mail = site.Mails(since, "To: " + userName + "@shop.test").Single();
             string password = WebUtility.HtmlDecode(Regex.Match(mail, "Your new password is: (.*)</p>").Groups[1].Value);
-            await shopper.Get("/Account/LogOff");
             await shopper.Post("/Account/Logon", "UserName", userName, "Password", password);
 
             Assert.Contains("<h2>My account</h2>", shopper.Page);

@@ -26,10 +26,11 @@ namespace Melreza.WebStore.StarterSite.Tests
         {
             string page = await new Shopper(site).Get("/");
 
-            Assert.Equal(new[] { "Chef's knife", "Cutting board", "Apron", "Salad bowl" }, ProductNames(page));
+            Assert.Equal(new[] { "Chef's knife", "Cutting board", "Apron", "Garden gloves", "Salad bowl" }, ProductNames(page));
             Assert.Contains("<p class=\"price\">34.80</p>", page);
             Assert.Contains("<p class=\"price\">18.00</p>", page);
             Assert.Contains("<p class=\"price\">22.80</p>", page);
+            Assert.Contains("<p class=\"price\">36.00</p>", page);
             Assert.Contains("<p class=\"price\">14.40</p>", page);
             Assert.Contains(">Espresso cups</a>", page);
             Assert.Contains(">Kitchen</a>", page);
@@ -38,7 +39,7 @@ namespace Melreza.WebStore.StarterSite.Tests
         [Fact]
         public async Task AnActionThatThrowsShowsTheErrorView()
         {
-            string page = await new Shopper(site).Get("/Catalog/Brand/" + Guid.NewGuid());
+            string page = await new Shopper(site).Get("/Catalog/Product/not-a-guid");
 
             Assert.Contains("Sorry, an error occurred while processing your request.", page);
             Assert.Contains("/Info/Contact", page);
