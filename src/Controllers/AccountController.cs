@@ -486,7 +486,7 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 															LineItemsTotal = p.LineItemsTotal.ToString("C", numberFormat), 
 															LineItemsDiscount = p.LineItemsDiscount.ToString("C", numberFormat),
 															LineItemsTaxes = p.LineItemsTaxesConsideringUnitDiscount.ToString("C", numberFormat),
-															LineItemsTotalInlcludingDiscountAndTaxes = p.LineItemsTotalIncludingDiscountAndTaxes.ToString("C", numberFormat),
+															LineItemsTotalIncludingDiscountAndTaxes = p.LineItemsTotalIncludingDiscountAndTaxes.ToString("C", numberFormat),
 															LineItems = p.LineItems.Select( li => new OrderViewModel.LineItem
 							                                                                  {SKU = li.SKU,
 							                                                                   ProductName = li.ProductName,

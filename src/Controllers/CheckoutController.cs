@@ -334,7 +334,7 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 			       	LineItemsTotal = basket.LineItemsTotal,
 			       	LineItemsDiscount = basket.LineItemsDiscount,
 			       	LineItemsTaxes = basket.LineItemsTaxesConsideringUnitDiscount,
-			       	LineItemsTotalInlcludingDiscountAndTaxes = basket.LineItemsTotalIncludingDiscountAndTaxes,
+			       	LineItemsTotalIncludingDiscountAndTaxes = basket.LineItemsTotalIncludingDiscountAndTaxes,
 			       	ShippingTotal = basket.ShippingTotal,
 			       	ShippingDiscount = basket.ShippingDiscount,
 			       	ShippingTaxes = basket.ShippingTaxesConsideringShippingDiscount,
@@ -361,7 +361,7 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 			       	                                                   	LineItemsTotal = p.LineItemsTotal,
 			       	                                                   	LineItemsDiscount = p.LineItemsDiscount,
 			       	                                                   	LineItemsTaxes = p.LineItemsTaxesConsideringUnitDiscount,
-			       	                                                   	LineItemsTotalInlcludingDiscountAndTaxes = p.LineItemsTotalIncludingDiscountAndTaxes,
+			       	                                                   	LineItemsTotalIncludingDiscountAndTaxes = p.LineItemsTotalIncludingDiscountAndTaxes,
 			       	                                                   	LineItems = p.LineItems.Select( li => new BasketViewModel.LineItem
 			       	                                                   	                                      {
 			       	                                                   	                                      	LineItemId = li.LineItemId,

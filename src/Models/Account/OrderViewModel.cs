@@ -59,8 +59,7 @@ namespace Melreza.WebStore.StarterSite.Web.Models.Account
 
         /// <summary>
         /// One shipment of the order with its own warehouse, carrier, shipping rate and line-item
-        /// totals. Line-item sums carry the odd spelling "Inlcluding", unlike the order-level
-        /// property, so views must use each name exactly as written.
+        /// totals.
         /// </summary>
         public class Package
         {
@@ -86,7 +85,7 @@ namespace Melreza.WebStore.StarterSite.Web.Models.Account
             public string LineItemsTotal { get; set; }
             public string LineItemsDiscount { get; set; }
             public string LineItemsTaxes { get; set; }
-            public string LineItemsTotalInlcludingDiscountAndTaxes { get; set; }
+            public string LineItemsTotalIncludingDiscountAndTaxes { get; set; }
 
             /// <summary>
             /// Same empty-instead-of-null rule as Packages.

@@ -15,7 +15,7 @@ namespace Melreza.WebStore.StarterSite.Web.Models.Checkout
         public decimal LineItemsTotal { get; set; }
         public decimal LineItemsDiscount { get; set; }
         public decimal LineItemsTaxes { get; set; }
-        public decimal LineItemsTotalInlcludingDiscountAndTaxes { get; set; }
+        public decimal LineItemsTotalIncludingDiscountAndTaxes { get; set; }
         public decimal ShippingTotal { get; set; }
         public decimal ShippingDiscount { get; set; }
         public decimal ShippingTaxes { get; set; }
@@ -99,7 +99,7 @@ namespace Melreza.WebStore.StarterSite.Web.Models.Checkout
             public decimal LineItemsTotal { get; set; }
             public decimal LineItemsDiscount { get; set; }
             public decimal LineItemsTaxes { get; set; }
-            public decimal LineItemsTotalInlcludingDiscountAndTaxes { get; set; }
+            public decimal LineItemsTotalIncludingDiscountAndTaxes { get; set; }
             /// <summary>
             /// Never null on read; a package without items yields an empty sequence.
             /// </summary>
