@@ -359,7 +359,7 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 																Name		= product.Name
 															};
 															variantFirstPrice					= prices.Where(p => p.ProductId == v.ProductId).OrderBy(p => p.SalePriceIncludingDiscountAndTaxes).FirstOrDefault();
-															variantImage						= ((ReferenceProduct)v).Properties.Where(p => p.Code.Equals("MainImage", StringComparison.InvariantCultureIgnoreCase)).SelectMany(p => p.Medias).FirstOrDefault();
+															variantImage						= v.Properties.Where(p => p.Code.Equals("MainImage", StringComparison.InvariantCultureIgnoreCase)).SelectMany(p => p.Medias).FirstOrDefault();
 															if(variantImage != null)
 															{
 																variantProductViewModel.ImageUrl				= variantImage.Path;
@@ -431,7 +431,6 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 																			property.Value	= p.BooleanValue ??
 																								(object)p.DateTimeValue ??
 																								p.DecimalValue ??
-																								(double?)p.DecimalValue ??
 																								p.IntValue ??
 																								(object)p.ListValue ??
 																								(object)p.StringValue ??
@@ -540,7 +539,7 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
 			{
 				// Integer division, so this removes only whole packs. For 14 with a pack of 6, 14
 				// / 6 = 2 and 12 is removed.
-				remainingQuantity -= Convert.ToInt32(remainingQuantity / currentPrice.Quantity) * currentPrice.Quantity;
+				remainingQuantity -= remainingQuantity / currentPrice.Quantity * currentPrice.Quantity;
 			}
 
 			return remainingQuantity == 0;
