@@ -30,7 +30,7 @@ namespace Melreza.WebStore.StarterSite.Web.Controllers
                 // Only the first root category is searched for the home and carousel child
                 // categories; an empty Categories list throws here.
                 Category catalog = this.StarterSiteContext.Catalog.Categories.First();
-                Melreza.WebStore.Services.Contract.Parameters.Store.Location location = new Melreza.WebStore.Services.Contract.Parameters.Store.Location() { CountryId = this.StarterSiteContext.CountryId };
+                Location location = new Location() { CountryId = this.StarterSiteContext.CountryId };
                 // These queries are lazy and are enumerated again by every later use, including
                 // the inventory and price calls.
                 var sections = from cc in catalog.ChildCategories.Where(c => c.Code.Equals(this.StarterSiteContext.Configuration.HomeCategoryCode))
